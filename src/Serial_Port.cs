@@ -710,7 +710,7 @@ namespace Serial_Port
 			}
 			string fileName = sfdSaveFiles.FileName;
 			// The folder is remembered so the next save opens in the same place.
-			int lastSlash = fileName.LastIndexOf("\\");
+			int lastSlash = fileName.LastIndexOf(Path.DirectorySeparatorChar);
 			myDirectory = fileName.Substring(0, lastSlash);
 			// write2File appends, so any existing file is removed first. Otherwise a new save
 			// would be added after the old content.
