@@ -61,10 +61,10 @@ namespace Serial_Port.Tests
 		}
 
 		/// <summary>
-		/// Runs action. A timer, which ticks inside a dialog's modal loop, hands each dialog to
-		/// inDialog and then presses its OK button.
+		/// Runs action. A timer, which ticks inside a dialog's modal loop, runs inDialog for each dialog
+		/// and then presses its OK button.
 		/// </summary>
-		public void answer(Action action, Action<Form> inDialog)
+		public void answer(Action action, Action inDialog)
 		{
 			Timer timer = new Timer();
 			timer.Interval = 100;
@@ -92,7 +92,7 @@ namespace Serial_Port.Tests
 				}
 				if (inDialog != null)
 				{
-					inDialog(dialog);
+					inDialog();
 				}
 				IButtonControl ok = dialog.AcceptButton;
 				foreach (Control control in dialog.Controls)
@@ -120,7 +120,7 @@ namespace Serial_Port.Tests
 		/// <summary>
 		/// Clicks a menu item of the window, answering the dialogs that it opens.
 		/// </summary>
-		public void click(string item, Action<Form> inDialog = null)
+		public void click(string item, Action inDialog = null)
 		{
 			answer(() => get<ToolStripMenuItem>(item).PerformClick(), inDialog);
 		}
