@@ -113,12 +113,26 @@ namespace Serial_Port
 		{
 			// ReadLine blocks until the port's NewLine sequence arrives. With the 2000 ms
 			// ReadTimeout set in the constructor, it throws TimeoutException if no line ends
-			// within two seconds.
-			data = port.ReadLine();
-			// DataReceived is raised on a worker thread, so the text box is only touched through
-			// Invoke on the UI thread. Invoke waits for DoUpDate to finish, so the shared data
-			// field is not overwritten by the next ReadLine before it is shown.
-			this.Invoke(new EventHandler(DoUpDate));
+			// within two seconds. Unhandled on this worker thread it would end the program, so
+			// the handler ends and the next DataReceived reads again.
+			string line;
+			try
+			{
+				line = port.ReadLine();
+			}
+			catch (TimeoutException)
+			{
+				return;
+			}
+			// DataReceived is raised on a worker thread, so the text box is only touched on the
+			// UI thread. BeginInvoke does not wait for it, since a port.Close there waits for this
+			// handler. Each line goes with its own call, so the shared data field is set on the
+			// UI thread just before DoUpDate shows it and is not overwritten by the next ReadLine.
+			this.BeginInvoke(new MethodInvoker(delegate
+			{
+				data = line;
+				DoUpDate(this, EventArgs.Empty);
+			}));
 		}
 
 		/// <summary>
@@ -167,8 +181,8 @@ namespace Serial_Port
 
 		/// <summary>
 		/// Copies the combo box selections into the port and opens it. It returns false, with a
-		/// message, when there are no ports, the port name is rejected, or a parity, stop-bit or
-		/// handshake text has no match.
+		/// message, when there are no ports, the port name or the stop bits are rejected, a parity,
+		/// stop-bit or handshake text has no match, or the port does not open.
 		/// </summary>
 		private bool initSerialPortFromCB()
 		{
@@ -214,7 +228,16 @@ namespace Serial_Port
 			switch (cbStopBits.Text)
 			{
 				case "0":
-					port.StopBits = StopBits.None;
+					// SerialPort rejects StopBits.None.
+					try
+					{
+						port.StopBits = StopBits.None;
+					}
+					catch (Exception ex)
+					{
+						MessageBox.Show("Initialization of Port Failed Due To: \r\n" + ex.ToString());
+						return false;
+					}
 					break;
 				case "1":
 					port.StopBits = StopBits.One;
@@ -254,6 +277,7 @@ namespace Serial_Port
 			catch (Exception ex)
 			{
 				MessageBox.Show("PORT IS NOT OPEN!\r\n returned: " + ex.ToString());
+				return false;
 			}
 			return true;
 		}
@@ -666,7 +690,11 @@ namespace Serial_Port
 
 		private void foreColorToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			colorDialog1.ShowDialog();
+			// A cancelled dialog still holds the last colour chosen, so nothing is applied then.
+			if (colorDialog1.ShowDialog() != DialogResult.OK)
+			{
+				return;
+			}
 			// Only R, G and B are taken, so the stored colour is always opaque and matches what
 			// Color2RGB saves.
 			txtReceive.ForeColor = Color.FromArgb(colorDialog1.Color.R, colorDialog1.Color.G, colorDialog1.Color.B);
@@ -675,7 +703,10 @@ namespace Serial_Port
 
 		private void backColorToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			colorDialog1.ShowDialog();
+			if (colorDialog1.ShowDialog() != DialogResult.OK)
+			{
+				return;
+			}
 			txtReceive.BackColor = Color.FromArgb(colorDialog1.Color.R, colorDialog1.Color.G, colorDialog1.Color.B);
 			upDateIniFromActual(4);
 		}
@@ -702,9 +733,10 @@ namespace Serial_Port
 					sfdSaveFiles.Title = "Browse HTML Files Browser";
 					break;
 			}
-			sfdSaveFiles.ShowDialog();
-			// An empty name means the dialog was cancelled, so nothing is written.
-			if (sfdSaveFiles.FileName == null || sfdSaveFiles.FileName == "")
+			DialogResult result = sfdSaveFiles.ShowDialog();
+			// A cancelled dialog or an empty name writes nothing. A cancelled dialog still holds
+			// the name of the last save, so its result is checked as well as the name.
+			if (result != DialogResult.OK || sfdSaveFiles.FileName == null || sfdSaveFiles.FileName == "")
 			{
 				return;
 			}

@@ -55,6 +55,17 @@ namespace Serial_Port.Tests
 			return (T)typeof(Serial_Port).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
 		}
 
+		/// <summary>
+		/// Chooses item in a box. Windows raises TextChanged, which the designer wires to the box's
+		/// handler, when an item is chosen; Mono's ComboBox does not, so it is raised as Windows does.
+		/// </summary>
+		public void choose(string box, string item)
+		{
+			ComboBox comboBox = get<ComboBox>(box);
+			comboBox.SelectedItem = item;
+			typeof(Control).GetMethod("OnTextChanged", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(comboBox, new object[] { EventArgs.Empty });
+		}
+
 		public string iniText
 		{
 			get { return File.ReadAllText(Path.Combine(folder, "SerialPort.ini")); }
@@ -114,6 +125,20 @@ namespace Serial_Port.Tests
 			finally
 			{
 				timer.Dispose();
+			}
+		}
+
+		/// <summary>
+		/// Given as inDialog, it makes the dialog's Cancel button the one that is pressed.
+		/// </summary>
+		public static void cancel()
+		{
+			foreach (Form form in Application.OpenForms)
+			{
+				if (form.Modal)
+				{
+					form.AcceptButton = form.CancelButton;
+				}
 			}
 		}
 

@@ -89,27 +89,43 @@ namespace Serial_Port.Tests
 		{
 			using (Window window = Window.open(Window.ini()))
 			{
+				// Mono cannot open the stand-in port: the start leaves the labels salmon and Execute
+				// Changes enabled, and Execute Changes leaves them salmon and stores nothing.
+				Assert.StartsWith("PORT IS NOT OPEN!", window.messages[0]);
 				Button execute = window.get<Button>("btnExecuteChange");
-				Assert.False(execute.Enabled);
-				ComboBox baud = window.get<ComboBox>("cbBaud");
-				baud.SelectedItem = "9600";
-				// Windows raises TextChanged, which the designer wires to cbBaud_TextChanged, when an
-				// item is chosen; Mono's ComboBox does not, so the test raises it as Windows does.
-				typeof(Control).GetMethod("OnTextChanged", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(baud, new object[] { EventArgs.Empty });
-				Assert.Equal(Color.Salmon, window.get<Label>("lblBaudRate").BackColor);
-				Assert.Equal(Color.Salmon, execute.BackColor);
 				Assert.True(execute.Enabled);
+				Label baudLabel = window.get<Label>("lblBaudRate");
+				Assert.Equal(Color.Salmon, baudLabel.BackColor);
+				window.choose("cbBaud", "9600");
 				window.messages.Clear();
 				window.answer(() => execute.PerformClick(), null);
-				// Mono cannot open the stand-in port, so its box is answered.
 				Assert.StartsWith("PORT IS NOT OPEN!", window.messages[0]);
-				Assert.Equal(Color.LightGreen, window.get<Label>("lblBaudRate").BackColor);
-				Assert.Contains("BaudRate=9600", window.iniText);
+				SerialPort port = window.get<SerialPort>("port");
+				Assert.Equal(9600, port.BaudRate);
+				Assert.Equal(Color.Salmon, baudLabel.BackColor);
+				Assert.Contains("BaudRate=4800", window.iniText);
+				Assert.False(execute.Enabled);
+				// The machine's own /dev/ttyS0, where there is one, opens.
+				if (window.get<ComboBox>("cbComPorts").Items.Contains("/dev/ttyS0"))
+				{
+					window.choose("cbComPorts", "/dev/ttyS0");
+					window.messages.Clear();
+					window.answer(() => execute.PerformClick(), null);
+					Assert.Empty(window.messages);
+					Assert.True(port.IsOpen);
+					Assert.Equal(Color.LightGreen, baudLabel.BackColor);
+					Assert.Contains("ComPort=/dev/ttyS0" + Environment.NewLine + "BaudRate=9600", window.iniText);
+				}
+				window.choose("cbBaud", "4800");
+				Assert.False(port.IsOpen);
+				Assert.Equal(Color.Salmon, baudLabel.BackColor);
+				Assert.Equal(Color.Salmon, execute.BackColor);
+				Assert.True(execute.Enabled);
 			}
 		}
 
 		[Fact]
-		public void ExecuteChangesRefusesAnUnlistedParity()
+		public void ExecuteChangesRefusesAnUnlistedParityOrZeroStopBits()
 		{
 			using (Window window = Window.open(Window.ini().Replace("Parity=None", "Parity=Sometimes")))
 			{
@@ -118,6 +134,11 @@ namespace Serial_Port.Tests
 				window.messages.Clear();
 				window.answer(() => window.get<Button>("btnExecuteChange").PerformClick(), null);
 				Assert.Equal(new[] { "The Parity Selection Was Not Found" }, window.messages);
+				window.choose("cbParity", "None");
+				window.choose("cbStopBits", "0");
+				window.messages.Clear();
+				window.answer(() => window.get<Button>("btnExecuteChange").PerformClick(), null);
+				Assert.StartsWith("Initialization of Port Failed", Assert.Single(window.messages));
 				Assert.Equal(stored, window.iniText);
 			}
 		}
@@ -159,6 +180,10 @@ namespace Serial_Port.Tests
 				window.click("saveDataTextToolStripMenuItem");
 				Assert.Equal(text + "<br>", File.ReadAllText(file));
 				Assert.Equal(window.folder, dialog.InitialDirectory);
+				// A cancelled dialog still holds the last name, and the file stays as it is.
+				window.get<CheckBox>("cbHtmlMode").Checked = false;
+				window.click("saveDataTextToolStripMenuItem", Window.cancel);
+				Assert.Equal(text + "<br>", File.ReadAllText(file));
 			}
 		}
 
@@ -200,6 +225,8 @@ namespace Serial_Port.Tests
 				ColorDialog dialog = window.get<ColorDialog>("colorDialog1");
 				window.click("foreColorToolStripMenuItem", () => dialog.Color = Color.FromArgb(10, 20, 30));
 				window.click("backColorToolStripMenuItem", () => dialog.Color = Color.FromArgb(40, 50, 60));
+				// A cancelled dialog, which still holds the last colour chosen, changes nothing.
+				window.click("foreColorToolStripMenuItem", Window.cancel);
 				Assert.Equal(Color.FromArgb(10, 20, 30), text.ForeColor);
 				Assert.Equal(Color.FromArgb(40, 50, 60), text.BackColor);
 				Assert.Contains("ForeColor=10,20,30" + Environment.NewLine + "BackColor=40,50,60", window.iniText);
