@@ -408,9 +408,9 @@ namespace Serial_Port
 		/// </summary>
 		private string createHTMLHead()
 		{
-			List<int> rgb = new List<int>(extractRGB(ini.getValue("ForeColor", "Color")));
+			List<int> rgb = extractRGB(ini.getValue("ForeColor", "Color"));
 			string foreHex = "#" + rgb[0].ToString("x2") + rgb[1].ToString("x2") + rgb[2].ToString("x2");
-			rgb = new List<int>(extractRGB(ini.getValue("BackColor", "Color")));
+			rgb = extractRGB(ini.getValue("BackColor", "Color"));
 			string backHex = "#" + rgb[0].ToString("x2") + rgb[1].ToString("x2") + rgb[2].ToString("x2");
 			string head = "<html>";
 			head = head + "<font color=\"" + foreHex + "\" face=\"" + ini.getValue("FontName", "Font") + "\">";
@@ -441,8 +441,7 @@ namespace Serial_Port
 		{
 			// Closes only the font and body tags. Any b, i, u or s tags opened by the head are
 			// left for the browser to close.
-			string tail = "\n</font></body></html>\n";
-			return tail;
+			return "\n</font></body></html>\n";
 		}
 
 		/// <summary>
