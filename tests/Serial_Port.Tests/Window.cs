@@ -72,10 +72,10 @@ namespace Serial_Port.Tests
 		}
 
 		/// <summary>
-		/// Runs action. A timer, which ticks inside a dialog's modal loop, runs inDialog for each dialog
+		/// Runs action. A timer, which ticks inside a dialog's modal loop, runs inDialog on each dialog
 		/// and then presses its OK button.
 		/// </summary>
-		public void answer(Action action, Action inDialog)
+		public void answer(Action action, Action<Form> inDialog)
 		{
 			Timer timer = new Timer();
 			timer.Interval = 100;
@@ -103,7 +103,7 @@ namespace Serial_Port.Tests
 				}
 				if (inDialog != null)
 				{
-					inDialog();
+					inDialog(dialog);
 				}
 				IButtonControl ok = dialog.AcceptButton;
 				foreach (Control control in dialog.Controls)
@@ -131,21 +131,15 @@ namespace Serial_Port.Tests
 		/// <summary>
 		/// Given as inDialog, it makes the dialog's Cancel button the one that is pressed.
 		/// </summary>
-		public static void cancel()
+		public static void cancel(Form dialog)
 		{
-			foreach (Form form in Application.OpenForms)
-			{
-				if (form.Modal)
-				{
-					form.AcceptButton = form.CancelButton;
-				}
-			}
+			dialog.AcceptButton = dialog.CancelButton;
 		}
 
 		/// <summary>
 		/// Clicks a menu item of the window, answering the dialogs that it opens.
 		/// </summary>
-		public void click(string item, Action inDialog = null)
+		public void click(string item, Action<Form> inDialog = null)
 		{
 			answer(() => get<ToolStripMenuItem>(item).PerformClick(), inDialog);
 		}

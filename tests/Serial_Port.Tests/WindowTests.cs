@@ -208,7 +208,7 @@ namespace Serial_Port.Tests
 			{
 				TextBox text = window.get<TextBox>("txtReceive");
 				FontDialog dialog = window.get<FontDialog>("fontDialog1");
-				window.click("changeFontToolStripMenuItem", () => dialog.Font = new Font(text.Font.Name, 16, FontStyle.Bold));
+				window.click("changeFontToolStripMenuItem", form => dialog.Font = new Font(text.Font.Name, 16, FontStyle.Bold));
 				Assert.Equal(16, text.Font.Size);
 				Assert.Equal(FontStyle.Bold, text.Font.Style);
 				Assert.Contains("[Font]" + Environment.NewLine + "FontName=" + text.Font.Name + Environment.NewLine + "FontSize=16" + Environment.NewLine + "FontStyle=1", window.iniText);
@@ -223,8 +223,8 @@ namespace Serial_Port.Tests
 			{
 				TextBox text = window.get<TextBox>("txtReceive");
 				ColorDialog dialog = window.get<ColorDialog>("colorDialog1");
-				window.click("foreColorToolStripMenuItem", () => dialog.Color = Color.FromArgb(10, 20, 30));
-				window.click("backColorToolStripMenuItem", () => dialog.Color = Color.FromArgb(40, 50, 60));
+				window.click("foreColorToolStripMenuItem", form => dialog.Color = Color.FromArgb(10, 20, 30));
+				window.click("backColorToolStripMenuItem", form => dialog.Color = Color.FromArgb(40, 50, 60));
 				// A cancelled dialog, which still holds the last colour chosen, changes nothing.
 				window.click("foreColorToolStripMenuItem", Window.cancel);
 				Assert.Equal(Color.FromArgb(10, 20, 30), text.ForeColor);
